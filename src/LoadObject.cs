@@ -83,8 +83,7 @@ public class LoadObject : MonoBehaviour {
 		}
 		
 		ViewFrontObject[ID] = Instantiate(Resources.Load(Model_path + "/" + Prefab_name[ID])) as GameObject;
-        // Same name as the side copy, so a lookup by name can hit either.
-        ViewFrontObject[ID].name = "ship_side" + ID;
+        ViewFrontObject[ID].name = "ship_front" + ID;
         ViewFrontObject[ID].transform.parent = DestinationFrontView.transform;
         ViewFrontObject[ID].transform.position = DestinationFrontView.transform.position;
 		ViewFrontObject[ID].transform.rotation = DestinationFrontView.transform.rotation;

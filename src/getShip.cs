@@ -9,11 +9,6 @@ public class getShip : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		// These overwrite whatever startGame and LoadSettings set, so the same prefab always
-		// loads.
-		GameVars.ship_FileName = "Constitution";
-		GameVars.config_Object_Path = "Objects";
-		
 		// This empty object is replaced, not destroyed, by loadShip and stays in the scene.
 		PlayerShip = new GameObject();
 		

@@ -49,7 +49,7 @@ namespace UnityEngine {
 		public Vector3 eulerAngles {
 			get {
 				Vector3 f = this * new Vector3(0, 0, 1);
-				float x = MathF.Asin(Math.Clamp(-f.y, -1f, 1f)) * Deg, y = MathF.Atan2(f.x, f.z) * Deg;
+				float x = MathF.Atan2(-f.y, MathF.Sqrt(f.x * f.x + f.z * f.z)) * Deg, y = MathF.Atan2(f.x, f.z) * Deg;
 				Vector3 up = Inverse(Euler(x, y, 0)) * this * new Vector3(0, 1, 0);
 				return new Vector3(x, y, MathF.Atan2(-up.x, up.y) * Deg);
 			}
