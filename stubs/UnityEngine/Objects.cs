@@ -12,7 +12,7 @@ namespace UnityEngine {
 
 		// A copy, with its children, enters the scene.
 		public static Object Instantiate(Object original){
-			if(original == null) throw new ArgumentException("The Object you want to instantiate is null.");
+			if(original == null) throw new ArgumentException("Instantiate needs an original, not null.");
 			GameObject copy = Copy((GameObject)original, null);
 			copy.name = original.name + "(Clone)";
 			return copy;
