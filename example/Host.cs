@@ -73,17 +73,14 @@ public static class Host {
 			mouse = selection.AddComponent<MouseScript>();
 			mouse.CursorHand = new Texture2D[]{ new Texture2D{ name = "arrow" }, new Texture2D{ name = "hand" } };
 		}
-		if(name == "space"){
-			New("SceneManager").AddComponent<sceneManagerSpace>();
+		if(name == "space") New("SceneManager").AddComponent<sceneManagerSpace>();
+		if(name == "earth") New("SceneManager").AddComponent<sceneManagerEarth>();
+		if(name == "space" || name == "earth"){
 			player = New("Player");
 			player.AddComponent<getShip>();
 			player.AddComponent<PlayerControl>();
 		}
 		if(name == "earth"){
-			New("SceneManager").AddComponent<sceneManagerEarth>();
-			player = New("Player");
-			player.AddComponent<getShip>();
-			player.AddComponent<PlayerControl>();
 			player.AddComponent<colliderScript>();
 			door = New("Door");
 			DoorScript doorScript = door.AddComponent<DoorScript>();
