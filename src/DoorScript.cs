@@ -15,9 +15,9 @@ public class DoorScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// Opens on any collision anywhere, since isCollide is a static flag shared by every
-		// colliderScript; only DoorLeft turns.
-		if(colliderScript.isCollide == true){
+		// Opens on any collision in the scene, since isCollide is a static flag shared by every
+		// colliderScript; only DoorLeft turns, and it stops once open at 90 degrees.
+		if(colliderScript.isCollide == true && y_rot < 90.0f){
 			
 			y_rot += rotationObject.y * Time.deltaTime * 1.0f;
 			DoorLeft.transform.rotation = Quaternion.Euler(rotationObject.x, y_rot, rotationObject.z);

@@ -3,13 +3,13 @@ using UnityEngine;
 public class colliderScript : MonoBehaviour {
 	
 	/// <summary>
-	/// Static, so it never resets once set and is shared across all instances and scenes.
+	/// Static, so it is shared across all instances; a newly loaded scene starts it false.
 	/// </summary>
 	public static bool isCollide = false;
 	
 	// Use this for initialization
 	void Start () {
-	
+		isCollide = false;
 	}
 	
 	// Update is called once per frame

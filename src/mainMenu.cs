@@ -16,7 +16,7 @@ public class mainMenu : MonoBehaviour {
 	
 	public float box_w = 150.0f;
 	public float box_h = 600.0f;
-	public float button_w = 300.0f;
+	public float button_w = 150.0f;
 	public float button_h = 200.0f;
 	private float AsteroidSize = 0.15f;
 	
