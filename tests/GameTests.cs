@@ -149,7 +149,6 @@ public class JobTests {
 
 	[Fact]
 	public void DoorOpensAfterCollision(){
-		colliderScript.isCollide = false;
 		StartShip(1);
 		Host.Frame();
 		Assert.Equal(0f, Find("DoorLeft").rotation.eulerAngles.y);
